@@ -161,7 +161,7 @@ namespace LARA_Configurator
                     {
                         Nastaveni.SNTP_IP[i] = sdata[118 + i]; // SNTP
                     }
-                    Nastaveni.UTC = sdata[122];                    // UTC korekce
+                    Nastaveni.UTC = (sbyte)sdata[122];                    // UTC korekce
 
                     for (byte i = 0; i < 4; i++)
                     {

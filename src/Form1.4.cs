@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -922,6 +924,252 @@ namespace LARA_Configurator
         private void CRC_label_calc_Click(object sender, EventArgs e)
         {
 
+        }
+
+        private void LanguageBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            jazyky.ActualLanguage = (byte)LanguageBox.SelectedIndex;
+            SetLanguage();
+        }
+
+        /// <summary>
+        /// With a static address the IP, mask and gateway are the user's to enter. With DHCP they
+        /// are read-only and show the address that the device reported.
+        /// </summary>
+        private void StaticIPButton_CheckedChanged(object sender, EventArgs e)
+        {
+            if (StaticIPButton.Checked)
+            {
+                IP_set_textbox.ReadOnly = false;
+                mask_set_textbox.ReadOnly = false;
+                gate_set_textbox.ReadOnly = false;
+            }
+        }
+
+        private void DHCP_button_CheckedChanged(object sender, EventArgs e)
+        {
+            if (DHCP_button.Checked)
+            {
+                IP_set_textbox.ReadOnly = true;
+                mask_set_textbox.ReadOnly = true;
+                gate_set_textbox.ReadOnly = true;
+                IP_set_textbox.Text = string.Join(".", P_IP);
+                mask_set_textbox.Text = string.Join(".", P_Mask);
+                gate_set_textbox.Text = string.Join(".", P_Gateway);
+            }
+        }
+
+        private void label3_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void pictureBox1_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(this.Text, "LARA Configurator", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// The name of station a, decoded from its 13 code page 1250 bytes.
+        /// </summary>
+        private string StationName(int a)
+        {
+            byte[] dData = new byte[13];
+            for (int i = 0; i < 13; i++) dData[i] = (byte)STATIONS.StatName[a, i];
+            return Encoding.GetEncoding("windows-1250").GetString(dData).TrimEnd('\0');
+        }
+
+        /// <summary>
+        /// Rebuilds the list from STATIONS and selects the station select, or none when it is -1.
+        /// </summary>
+        private void StationsLoad2Box(int select)
+        {
+            StationList.Items.Clear();
+            for (int a = 0; a < STATIONS.Count; a++)
+            {
+                StationList.Items.Add(StationName(a));
+            }
+            StationsCountLabel.Text = (jazyky.NUMBER_OF_STATIONS[jazyky.ActualLanguage] + STATIONS.Count.ToString() + " z " + MAX_STATIONS.ToString());
+
+            if (select >= 0)
+            {
+                StationList.SelectedIndex = select;
+            }
+        }
+
+        /// <summary>
+        /// Stores a station into a slot the way TL1_Click stores an edited one: the name as code
+        /// page 1250 bytes, the IP split on dots, the port and the file name, each field cleared
+        /// first.
+        /// </summary>
+        private void StoreStation(Stations_Str stations, int slot, string name, string ip, string port, string file)
+        {
+            byte[] kremb = Encoding.GetEncoding(1250).GetBytes(name);
+            string[] pole = ip.Split('.');
+
+            for (int i = 0; i < 13; i++) stations.StatName[slot, i] = (i < kremb.Length) ? (char)kremb[i] : '\0';
+            for (int i = 0; i < 4; i++) stations.IP[slot, i] = Convert.ToByte(pole[i]);
+            stations.Port[slot] = Convert.ToUInt16(port);
+            for (int i = 0; i < 21; i++) stations.FileName[slot, i] = (i < file.Length) ? file[i] : '\0';
+        }
+
+        /// <summary>
+        /// Adds the station in the entry boxes after the last one.
+        /// </summary>
+        private void StationsAdd()
+        {
+            StoreStation(STATIONS, STATIONS.Count, StationNameBox.Text, StationUrlBox.Text, StationPortBox.Text, StationFileBox.Text);
+            STATIONS.Count++;
+            StationsLoad2Box(-1);
+        }
+
+        /// <summary>
+        /// 0 when a station slot can hold these texts; otherwise 1 no name, 2 not an IPv4 address
+        /// of four numbers, 3 a port that is not a number, 4 a port number that does not fit a
+        /// UInt16.
+        /// </summary>
+        private int StationFault(string name, string ip, string port)
+        {
+            byte cislo;
+            UInt16 portCislo;
+            string[] pole = ip.Split('.');
+
+            if (name.Trim('\0', ' ') == "") return 1;
+            if (pole.Length != 4 || !pole.All(x => byte.TryParse(x, out cislo))) return 2;
+            if (port == "" || !port.All(char.IsDigit)) return 3;
+            if (!UInt16.TryParse(port, out portCislo)) return 4;
+            return 0;
+        }
+
+        public byte CheckStationParameters()
+        {
+            TextBox[] boxes = { StationNameBox, StationUrlBox, StationPortBox, StationPortBox };
+            string[][] texts = { jazyky.ENTER_STATION_NAME, jazyky.INVALID_IP, jazyky.INVALID_PORT_FORMAT, jazyky.INVALID_PORT_NUMBER };
+            int chyba = StationFault(StationNameBox.Text, StationUrlBox.Text, StationPortBox.Text);
+
+            StationNameBox.BackColor = System.Drawing.SystemColors.Window;
+            StationUrlBox.BackColor = System.Drawing.SystemColors.Window;
+            StationPortBox.BackColor = System.Drawing.SystemColors.Window;
+            if (chyba == 0)
+            {
+                return 0;
+            }
+
+            boxes[chyba - 1].BackColor = System.Drawing.Color.LightCoral;
+            MessageBox.Show(texts[chyba - 1][jazyky.ActualLanguage], jazyky.ERROR_WHEN[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            return 1;
+        }
+
+        private void autocheck_CheckedChanged(object sender, EventArgs e)
+        {
+            autoURLbox.ReadOnly = !autocheck.Checked;
+            autoURLbox_TextChanged(sender, e);
+        }
+
+        private void autoURLbox_TextChanged(object sender, EventArgs e)
+        {
+            URLcheck.Enabled = autocheck.Checked && autoURLbox.Text != "";
+        }
+
+        /// <summary>
+        /// Fills the station's IP, port and file name from a stream URL such as
+        /// http://host:8000/live.mp3; a host name is resolved to its IPv4 address.
+        /// </summary>
+        private void URLcheck_Click(object sender, EventArgs e)
+        {
+            Uri adresa;
+            IPAddress ip = null;
+
+            if (Uri.TryCreate(autoURLbox.Text.Trim(), UriKind.Absolute, out adresa) && adresa.Host != "")
+            {
+                try
+                {
+                    ip = Dns.GetHostAddresses(adresa.Host).FirstOrDefault(x => x.AddressFamily == AddressFamily.InterNetwork);
+                }
+                catch { }
+            }
+
+            if (ip == null)
+            {
+                MessageBox.Show(jazyky.ADDRESS_WAS_NOT[jazyky.ActualLanguage], jazyky.ADDRESS_ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
+            string file = Uri.UnescapeDataString(adresa.AbsolutePath).TrimStart('/');
+            StationUrlBox.Text = ip.ToString();
+            StationPortBox.Text = ((adresa.Port > 0) ? adresa.Port : 80).ToString();
+            StationFileBox.Text = file.Substring(0, Math.Min(file.Length, StationFileBox.MaxLength));
+        }
+
+        /// <summary>
+        /// Writes the station list to a text file, one station a line: name, IP, port and file
+        /// name, separated by tabs.
+        /// </summary>
+        private void export_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Title = jazyky.STATION_LIST_EXPORT[jazyky.ActualLanguage];
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+
+            try
+            {
+                StringBuilder seznam = new StringBuilder();
+                for (int a = 0; a < STATIONS.Count; a++)
+                {
+                    char[] file = new char[21];
+                    for (int i = 0; i < 21; i++) file[i] = STATIONS.FileName[a, i];
+
+                    seznam.Append(StationName(a) + "\t" + STATIONS.IP[a, 0] + "." + STATIONS.IP[a, 1] + "." + STATIONS.IP[a, 2] + "." + STATIONS.IP[a, 3] +
+                                  "\t" + STATIONS.Port[a] + "\t" + new string(file).TrimEnd('\0') + "\r\n");
+                }
+                File.WriteAllText(dialog.FileName, seznam.ToString(), Encoding.UTF8);
+                MessageBox.Show(jazyky.THE_LIST_OF_STATIONS[jazyky.ActualLanguage], jazyky.STATION_LIST_EXPORT[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch
+            {
+                MessageBox.Show(jazyky.EXPORT_ERROR[jazyky.ActualLanguage], jazyky.STATION_LIST_EXPORT[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// Reads a list written by export_Click, at most MAX_STATIONS stations. A file that is not
+        /// such a list leaves the stations as they were.
+        /// </summary>
+        private void import_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Title = jazyky.STATION_LIST_IMPORT[jazyky.ActualLanguage];
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+
+            Stations_Str nove = new Stations_Str();
+            try
+            {
+                foreach (string radek in File.ReadAllLines(dialog.FileName, Encoding.UTF8))
+                {
+                    string[] pole = radek.Split('\t');
+                    if (nove.Count == MAX_STATIONS) break;
+                    if (pole.Length != 4 || StationFault(pole[0], pole[1], pole[2]) != 0) throw new FormatException();
+
+                    StoreStation(nove, nove.Count, pole[0], pole[1], pole[2], pole[3]);
+                    nove.Count++;
+                }
+            }
+            catch
+            {
+                MessageBox.Show(jazyky.IMPORT_ERROR[jazyky.ActualLanguage], jazyky.STATION_LIST_IMPORT[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
+            STATIONS = nove;
+            StationsLoad2Box(-1);
+            MessageBox.Show(jazyky.THE_LIST_OF_STATIONS2[jazyky.ActualLanguage] + jazyky.WAS_IMPORTED[jazyky.ActualLanguage] + nove.Count.ToString() +
+                            jazyky.STATIONS[jazyky.ActualLanguage] + jazyky.NOW[jazyky.ActualLanguage], jazyky.STATION_LIST_IMPORT[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

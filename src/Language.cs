@@ -131,7 +131,21 @@ namespace LARA_Configurator
              IMPORT_ERROR = { "Import error", "Chyba při importu seznamu stanic!" },
              WAS_IMPORTED = { "Was imported ", "Bylo importováno " },
              STATIONS = { " stations.", " stanic." },
-             NOW = { "\r\nNow save the settings with new stations to Lara.", "\r\nNyní uložte nastavení s novými stanicemi do zařízení LARA." };
+             NOW = { "\r\nNow save the settings with new stations to Lara.", "\r\nNyní uložte nastavení s novými stanicemi do zařízení LARA." },
+             CONNECTED = { "connected", "připojeno" },
+             NOT_CONNECTED = { "not connected", "nepřipojeno" },
+             SUCCESSFUL = { "successful", "úspěšné" },
+             UNSUCCESSFUL = { "unsuccessful", "neúspěšné" },
+             EMPTY_LOGIN = { "The login name is empty!", "Přihlašovací jméno není vyplněno!" },
+             EMPTY_PASSWORD = { "The password is empty!", "Heslo není vyplněno!" },
+             PASSWORDS_DIFFER = { "The password and its confirmation differ!", "Heslo a jeho potvrzení se liší!" },
+             INVALID_MASK = { "Invalid mask format!", "Neplatný formát masky!" },
+             INVALID_GATEWAY = { "Invalid gateway format!", "Neplatný formát brány!" },
+             COMMUNICATING = { "Communicating with the device...", "Probíhá komunikace se zařízením..." },
+             INVALID_REPLY = { "Invalid reply from the device", "Neplatná odpověď zařízení" },
+             FW_NOT_SUPPORTED = { "The program does not support the device firmware, version ", "Program nepodporuje firmware zařízení, verze " },
+             WRONG_LOGIN = { "Wrong login name or password!", "Chybné přihlašovací jméno nebo heslo!" },
+             REALLY_SAVE = { "Do you really want to save the settings to the device?", "Opravdu chcete uložit nastavení do zařízení?" };
 
 
 
