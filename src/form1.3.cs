@@ -17,7 +17,7 @@ namespace LARA_Configurator
 
             Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sock.BeginConnect(System.Net.IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
-            bool success = result.AsyncWaitHandle.WaitOne((int)300, true);
+            bool success = result.AsyncWaitHandle.WaitOne((int)300, true) && sock.Connected;
 
             Status.Text = "Provádím připojení";
 
