@@ -16,11 +16,6 @@ namespace LARA_Configurator.Tests
             user.Tab(1);
         }
 
-        private static string[] Names(User user)
-        {
-            return user.Get<ListBox>("StationList").Items.Cast<string>().ToArray();
-        }
-
         [Theory]
         [InlineData("http://127.0.0.1:8000/live.mp3", "127.0.0.1", "8000", "live.mp3")]
         [InlineData("http://localhost/radio", "127.0.0.1", "80", "radio")]
@@ -79,11 +74,11 @@ namespace LARA_Configurator.Tests
                     user.Get<ListBox>("StationList").SelectedIndex = 0;
                     user.Click("TL3");
                 }
-                Assert.Empty(Names(user));
+                Assert.Empty(user.Stations());
 
                 user.Click("import", User.File(path), User.OK);
                 Assert.StartsWith("The list of stations has been successfully imported!\r\nWas imported 3 stations.", user.Messages.Last());
-                Assert.Equal(new[] { "One", "Two", "Three" }, Names(user));
+                Assert.Equal(new[] { "One", "Two", "Three" }, user.Stations());
                 user.Save();
                 Assert.Contains("stations saved: page 0, 3 stations", user.Printed.ToString());
 
@@ -110,7 +105,7 @@ namespace LARA_Configurator.Tests
                 user.Click("TL1");
                 user.Click("import", User.File(path), User.OK);
                 Assert.Equal("Import error", user.Messages.Last());
-                Assert.Equal(new[] { "Kept" }, Names(user));
+                Assert.Equal(new[] { "Kept" }, user.Stations());
             });
             File.Delete(path);
         }

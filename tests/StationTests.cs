@@ -17,11 +17,6 @@ namespace LARA_Configurator.Tests
             user.Click("TL1");
         }
 
-        private static string[] Names(User user)
-        {
-            return user.Get<ListBox>("StationList").Items.Cast<string>().ToArray();
-        }
-
         private static void Select(User user, int station)
         {
             user.Get<ListBox>("StationList").SelectedIndex = station;
@@ -62,13 +57,13 @@ namespace LARA_Configurator.Tests
                 user.Click("UP");
                 Select(user, 0);
                 user.Click("DOWN");
-                Assert.Equal(new[] { "Radio Three", "Radio One", "Radio Two" }, Names(user));
+                Assert.Equal(new[] { "Radio Three", "Radio One", "Radio Two" }, user.Stations());
                 Select(user, 2);
                 user.Click("TL3");
                 user.Save();
 
                 Reload(user);
-                Assert.Equal(new[] { "Radio Three", "Radio One" }, Names(user));
+                Assert.Equal(new[] { "Radio Three", "Radio One" }, user.Stations());
                 Select(user, 1);
                 Assert.Equal("9000", user.Text("StationPortBox"));
                 Assert.Equal("one.mp3", user.Text("StationFileBox"));
@@ -81,7 +76,7 @@ namespace LARA_Configurator.Tests
                 user.Save();
 
                 Reload(user);
-                Assert.Equal(new[] { "Radio Three", "Radio One" }, Names(user));
+                Assert.Equal(new[] { "Radio Three", "Radio One" }, user.Stations());
                 Select(user, 0);
                 Assert.Equal("127.0.0.3", user.Text("StationUrlBox"));
                 Assert.Equal("7000", user.Text("StationPortBox"));
@@ -107,7 +102,7 @@ namespace LARA_Configurator.Tests
                 user.Click("TL1", User.OK);
                 Assert.Equal(new[] { "Successfully loaded!", message }, user.Messages);
                 Assert.Equal(Color.LightCoral, user.Box(box).BackColor);
-                Assert.Empty(Names(user));
+                Assert.Empty(user.Stations());
             });
         }
 
@@ -124,7 +119,7 @@ namespace LARA_Configurator.Tests
                 }
                 user.Click("TL1", User.OK);
                 Assert.Equal("The station list is full!", user.Messages.Last());
-                Assert.Equal(40, Names(user).Length);
+                Assert.Equal(40, user.Stations().Length);
             });
         }
     }

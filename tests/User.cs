@@ -89,6 +89,12 @@ namespace LARA_Configurator.Tests
             return Get<Control>(name).Text.TrimEnd('\0');
         }
 
+        /// <summary>The names in the station list, in order.</summary>
+        public string[] Stations()
+        {
+            return Get<ListBox>("StationList").Items.Cast<string>().ToArray();
+        }
+
         public void Type(string box, string text)
         {
             Box(box).Text = text;
