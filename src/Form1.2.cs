@@ -475,6 +475,8 @@ namespace LARA_Configurator
                                 sock.Close();
                             }
                             catch { }
+
+                            return 1;
                         }
                     }
                     else
@@ -487,6 +489,8 @@ namespace LARA_Configurator
                             sock.Close();
                         }
                         catch { }
+
+                        return 1;
                     }
                 }
                 catch
@@ -499,6 +503,8 @@ namespace LARA_Configurator
                         sock.Close();
                     }
                     catch { }
+
+                    return 1;
                 }
             }
             else // if not connected succesfuly

@@ -1,6 +1,8 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using LaraDevice;
 using Xunit;
 
 namespace LARA_Configurator.Tests
@@ -58,6 +60,36 @@ namespace LARA_Configurator.Tests
                 Assert.True(user.Get<RadioButton>("StaticIPButton").Checked);
                 Assert.Equal("127.0.0.5", user.Text("IP_set_textbox"));
             });
+        }
+
+        [Fact]
+        public void SaveFailsWhenTheDeviceGoesAwayMidway()
+        {
+            User.Run(user =>
+            {
+                Device device = user.Device();
+                user.Start();
+                user.Load();
+                device.Log = new SwitchOff(device);
+                user.Click("Ulozit_button", User.Press("Yes"), User.OK);
+                Assert.Equal("Operation failed", user.Messages.Last());
+            });
+        }
+
+        /// <summary>Switches the device off when it prints that the settings are saved, before the stations come.</summary>
+        private class SwitchOff : StringWriter
+        {
+            private readonly Device device;
+
+            public SwitchOff(Device device)
+            {
+                this.device = device;
+            }
+
+            public override void WriteLine(string value)
+            {
+                device.Stop();
+            }
         }
 
         [Fact]
