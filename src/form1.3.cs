@@ -116,8 +116,8 @@ namespace LARA_Configurator
             }
             else
             {
-                //test to see if the ip is valid  
-                valid = IPAddress.TryParse(addr, out ip);
+                //test to see if the ip is valid: IPv4 in its four dotted parts, as the packets carry it
+                valid = IPAddress.TryParse(addr, out ip) && ip.AddressFamily == AddressFamily.InterNetwork && addr.Split('.').Length == 4;
             }
             //return the results  
             return valid;

@@ -155,6 +155,7 @@ namespace LARA_Configurator.Tests
         [Theory]
         [InlineData("zone_name_box", "", "No name was inserted!")]
         [InlineData("IP_set_textbox", "127.0.0.300", "Invalid IP address format!")]
+        [InlineData("IP_set_textbox", "127.0.0", "Invalid IP address format!")]
         public void SaveRefusesABadInput(string box, string text, string message)
         {
             User.Run(user =>
