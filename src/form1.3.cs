@@ -31,6 +31,7 @@ namespace LARA_Configurator
                 {
                     MessageBox.Show(jazyky.UNABLE_CONNECT[jazyky.ActualLanguage], jazyky.CONNECTION_ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
+                STOP_WARGNING = 0;
                 return 1;
             }
             // we have connected 
@@ -48,6 +49,7 @@ namespace LARA_Configurator
             buffer133[6] = 9;// delka
             buffer133[7] = System.Convert.ToByte("10000000", 2); // 1 typ zpravy
             buffer133[8] = 0; //1. Logické  hodnoty pro nastavení funkcí 
+            uint vysledekTestu = 0;
 
             try
             {
@@ -72,7 +74,7 @@ namespace LARA_Configurator
                     {
                         MessageBox.Show(FillText(73) + verze0.ToString("D1") + "." + verze1.ToString("D1") + ".xxx!", FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         ELAN_Disconnected();
-                        return 1;
+                        vysledekTestu = 1;
                     }
                     else
                     {
@@ -86,12 +88,14 @@ namespace LARA_Configurator
                 {
                     Status.Text = FillText(70);
                     ELAN_Disconnected();
+                    vysledekTestu = 1;
                 }
             }
             catch
             {
                 Status.Text = FillText(75);
                 ELAN_Disconnected();
+                vysledekTestu = 1;
             }
 
             try
@@ -103,7 +107,7 @@ namespace LARA_Configurator
             {
             }
             STOP_WARGNING = 0;
-            return 0;
+            return vysledekTestu;
         }
         public bool IsValidIP(string addr)
         {
