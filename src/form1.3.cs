@@ -144,13 +144,13 @@ namespace LARA_Configurator
 
         private void Mute_Click(object sender, System.EventArgs e)
         {
-            VOLUME_DOWN.Enabled = false;
+            Mute.Enabled = false;
             STOP_WARGNING = 1;
             if (CheckConnectParameters() == 0 && SendTestPacket() == 0 && LARA_ONLINE == 1)
             {
                 SendRemoteControllPacket(9, 0);
             }
-            VOLUME_DOWN.Enabled = true;
+            Mute.Enabled = true;
         }
         private void SendRemoteControllPacket(byte Command, byte Atribute0)
         {
