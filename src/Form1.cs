@@ -73,7 +73,7 @@ namespace LARA_Configurator
                                        { "Firmware je zabezpečený heslem" , "Programmaparatūra ir nodrošināta ar paroli", "Mjukvara skyddad med lösenord", "Programaro sauĝita per pasvorto" },
                                        { "Došlo k chybě načítání konfigurace", "Radās kļūda, kas ielādē konfigurāciju", "Fel som laddar konfigurationen", "Eraro dum konfigura laŭsmenta" },
                                        { "Heslo pro FW" , "Pagari paroli" , "Lösenord för FW", "Pasvortu por fortiga"},
-                                       { "Staniceka existuje, prejmenovat?" , "Postenī pastāv, pārdēvēt?" , "Postenī pastāv, pārdēvēt?", "Stacio ekzistas, renomigi al?" },
+                                       { "Staniceka existuje, prejmenovat?" , "Postenī pastāv, pārdēvēt?" , "Stationen finns, byta namn?", "Stacio ekzistas, renomigi al?" },
                                        { "Nedostatek pameti" , "Trūkstošā atmiņa?" ,"Brist på minne?", "Mankas memoro?" },
                                        { "Chyba nastaveni COM, COM zprava nedorazila, zkontroluj CRC mismatch" , "Kļūdaina nastading" ,"", "Kļūdaina nastading" },
                                      };
