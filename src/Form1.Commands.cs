@@ -37,26 +37,26 @@ namespace LARA_Configurator
             // we have connected 
 
             // TX BUFFER 
-            Byte[] buffer133 = new byte[11];
+            Byte[] TX_buff = new byte[11];
 
-            Random rnd133 = new Random();
-            buffer133[0] = 0xff;	  /* preamble! */
-            buffer133[1] = 0xfa;
-            buffer133[2] = 0xfa;
-            buffer133[3] = 0xff;
-            buffer133[4] = (byte)rnd133.Next(0xff);//MyID1
-            buffer133[5] = MyID1++;
-            buffer133[6] = 9;// delka
-            buffer133[7] = System.Convert.ToByte("10000000", 2); // 1 typ zpravy
-            buffer133[8] = 0; //1. Logické  hodnoty pro nastavení funkcí 
+            Random rnd = new Random();
+            TX_buff[0] = 0xff;	  /* preamble! */
+            TX_buff[1] = 0xfa;
+            TX_buff[2] = 0xfa;
+            TX_buff[3] = 0xff;
+            TX_buff[4] = (byte)rnd.Next(0xff);//MyID1
+            TX_buff[5] = MyID1++;
+            TX_buff[6] = 9;// delka
+            TX_buff[7] = System.Convert.ToByte("10000000", 2); // 1 typ zpravy
+            TX_buff[8] = 0; //1. Logické  hodnoty pro nastavení funkcí 
             uint vysledekTestu = 0;
 
             try
             {
-                CODE(buffer133, buffer133.Length - 2); // Obfuskace celého paketu
+                CODE(TX_buff, TX_buff.Length - 2); // Obfuskace celého paketu
                 sock.SendTimeout = 300;
                 sock.ReceiveTimeout = 300;
-                sock.Send(buffer133);
+                sock.Send(TX_buff);
 
                 Byte[] RX_buff = new byte[30];
                 int RX_count = sock.Receive(RX_buff);
@@ -173,39 +173,39 @@ namespace LARA_Configurator
                 return;
             }
             // we have connected 
-            Byte[] buffer133 = new byte[51]; // TX BUFFER
+            Byte[] TX_buff = new byte[51]; // TX BUFFER
 
-            Random rnd133 = new Random();
-            buffer133[0] = 0xff;	  /* preamble! */
-            buffer133[1] = 0xfa;
-            buffer133[2] = 0xfa;
-            buffer133[3] = 0xff;
-            buffer133[4] = (byte)rnd133.Next(0xff);//MyID1
-            buffer133[5] = MyID1++;
-            buffer133[6] = 47;// delka
-            buffer133[7] = System.Convert.ToByte("10000001", 2); // 1 typ zpravy
+            Random rnd = new Random();
+            TX_buff[0] = 0xff;	  /* preamble! */
+            TX_buff[1] = 0xfa;
+            TX_buff[2] = 0xfa;
+            TX_buff[3] = 0xff;
+            TX_buff[4] = (byte)rnd.Next(0xff);//MyID1
+            TX_buff[5] = MyID1++;
+            TX_buff[6] = 47;// delka
+            TX_buff[7] = System.Convert.ToByte("10000001", 2); // 1 typ zpravy
 
-            buffer133[8] = 0xC0; // sensitive 2x20bytes
-            buffer133[9] = 0x00;
-            buffer133[10] = decoder;// DECODER
+            TX_buff[8] = 0xC0; // sensitive 2x20bytes
+            TX_buff[9] = 0x00;
+            TX_buff[10] = decoder;// DECODER
 
 
             for (cnt = 0; cnt < login_box.Text.ToCharArray().Length; cnt++)
             {
-                buffer133[11 + cnt] = (byte)login_box.Text.ToCharArray()[(cnt)];
+                TX_buff[11 + cnt] = (byte)login_box.Text.ToCharArray()[(cnt)];
             }
             for (cnt = 0; cnt < password_box.Text.ToCharArray().Length; cnt++)
             {
-                buffer133[(11 + 17) + cnt] = (byte)password_box.Text.ToCharArray()[(cnt)];
+                TX_buff[(11 + 17) + cnt] = (byte)password_box.Text.ToCharArray()[(cnt)];
             }
 
-            buffer133[45] = Command;				// 3:command - POST
-            buffer133[46] = Atribute0; // 3:command - POST
+            TX_buff[45] = Command;				// 3:command - POST
+            TX_buff[46] = Atribute0; // 3:command - POST
             try
             {
-                CODE(buffer133, buffer133.Length - 2); // Obfuskace celého paketu
+                CODE(TX_buff, TX_buff.Length - 2); // Obfuskace celého paketu
                 sock.SendTimeout = 100;
-                sock.Send(buffer133);
+                sock.Send(TX_buff);
 
                 sock.ReceiveTimeout = 100;
                 Byte[] RX_buff = new byte[30];
@@ -662,93 +662,93 @@ namespace LARA_Configurator
                 return 1;
             }
             // we have connected 
-            Byte[] buffer133 = new byte[166]; // TX BUFFER
+            Byte[] TX_buff = new byte[166]; // TX BUFFER
             Byte[] RX_buff;
 
-            Random rnd133 = new Random();
-            buffer133[0] = 0xff;	  /* preamble! */
-            buffer133[1] = 0xfa;
-            buffer133[2] = 0xfa;
-            buffer133[3] = 0xff;
-            buffer133[4] = (byte)rnd133.Next(0xff);//MyID1
-            buffer133[5] = MyID1++;
-            buffer133[6] = 140;// delka
-            buffer133[7] = System.Convert.ToByte("10000001", 2); // 1 typ zpravy
+            Random rnd = new Random();
+            TX_buff[0] = 0xff;	  /* preamble! */
+            TX_buff[1] = 0xfa;
+            TX_buff[2] = 0xfa;
+            TX_buff[3] = 0xff;
+            TX_buff[4] = (byte)rnd.Next(0xff);//MyID1
+            TX_buff[5] = MyID1++;
+            TX_buff[6] = 140;// delka
+            TX_buff[7] = System.Convert.ToByte("10000001", 2); // 1 typ zpravy
 
-            buffer133[8] = 0xC0; // sensitive 2x20bytes
-            buffer133[9] = 0x04;
-            buffer133[10] = decoder;// DECODER
+            TX_buff[8] = 0xC0; // sensitive 2x20bytes
+            TX_buff[9] = 0x04;
+            TX_buff[10] = decoder;// DECODER
 
             for (cnt = 0; cnt < login_box.Text.ToCharArray().Length; cnt++)
             {
-                buffer133[11 + cnt] = (byte)login_box.Text.ToCharArray()[(cnt)];
+                TX_buff[11 + cnt] = (byte)login_box.Text.ToCharArray()[(cnt)];
             }
             for (cnt = 0; cnt < password_box.Text.ToCharArray().Length; cnt++)
             {
-                buffer133[(11 + 17) + cnt] = (byte)password_box.Text.ToCharArray()[(cnt)];
+                TX_buff[(11 + 17) + cnt] = (byte)password_box.Text.ToCharArray()[(cnt)];
             }
 
             CompileSettings(Nastaveni);			// compile all settings
 
 
-            buffer133[45] = Nastaveni.Controll_Bit_01;				// 1: Controll_Bit_01
-            buffer133[46] = Nastaveni.Controll_Bit_02;				// 2: Controll_Bit_02
+            TX_buff[45] = Nastaveni.Controll_Bit_01;				// 1: Controll_Bit_01
+            TX_buff[46] = Nastaveni.Controll_Bit_02;				// 2: Controll_Bit_02
             for (counter = 0; counter < Nastaveni.login_adm.Length; counter++)
             {
-                buffer133[47 + counter] = (byte)Nastaveni.login_adm[counter];
+                TX_buff[47 + counter] = (byte)Nastaveni.login_adm[counter];
             }
             for (counter = 0; counter < Nastaveni.password_adm.Length; counter++)
             {
-                buffer133[64 + counter] = (byte)Nastaveni.password_adm[counter];
+                TX_buff[64 + counter] = (byte)Nastaveni.password_adm[counter];
             }
             for (counter = 0; counter < Nastaveni.login.Length; counter++)
             {
-                buffer133[81 + counter] = (byte)Nastaveni.login[counter];
+                TX_buff[81 + counter] = (byte)Nastaveni.login[counter];
             }
             for (counter = 0; counter < Nastaveni.password.Length; counter++)
             {
-                buffer133[98 + counter] = (byte)Nastaveni.password[counter];
+                TX_buff[98 + counter] = (byte)Nastaveni.password[counter];
             }
             for (counter = 0; counter < 4; counter++)
             {
-                buffer133[115 + counter] = Nastaveni.IP[counter];
+                TX_buff[115 + counter] = Nastaveni.IP[counter];
             }
             for (counter = 0; counter < 4; counter++)
             {
-                buffer133[119 + counter] = Nastaveni.Mask[counter];
+                TX_buff[119 + counter] = Nastaveni.Mask[counter];
             }
             for (counter = 0; counter < 4; counter++)
             {
-                buffer133[123 + counter] = Nastaveni.Gateway[counter];
+                TX_buff[123 + counter] = Nastaveni.Gateway[counter];
             }
-            buffer133[127] = (byte)(Nastaveni.Port >> 8);
-            buffer133[128] = (byte)Nastaveni.Port;
-            buffer133[129] = Nastaveni.Keylock_bits;
-            buffer133[130] = Nastaveni.IR_lock_bits;
+            TX_buff[127] = (byte)(Nastaveni.Port >> 8);
+            TX_buff[128] = (byte)Nastaveni.Port;
+            TX_buff[129] = Nastaveni.Keylock_bits;
+            TX_buff[130] = Nastaveni.IR_lock_bits;
             for (counter = 0; counter < 4; counter++)
             {
-                buffer133[131 + counter] = Nastaveni.IP_slim_server[counter];
+                TX_buff[131 + counter] = Nastaveni.IP_slim_server[counter];
             }
             for (counter = 0; counter < Nastaveni.audio_zone_name.Length; counter++)
             {
-                buffer133[135 + counter] = (byte)Nastaveni.audio_zone_name[counter];
+                TX_buff[135 + counter] = (byte)Nastaveni.audio_zone_name[counter];
             }
             //0 - SNTP
             for (counter = 0; counter < 4; counter++)
             {
-                buffer133[152 + counter] = Nastaveni.SNTP_IP[counter];
+                TX_buff[152 + counter] = Nastaveni.SNTP_IP[counter];
             }
-            buffer133[156] = (byte)Nastaveni.UTC;
+            TX_buff[156] = (byte)Nastaveni.UTC;
             for (counter = 0; counter < 4; counter++)
             {
-                buffer133[157 + counter] = Nastaveni.HELIOS_IP[counter];
+                TX_buff[157 + counter] = Nastaveni.HELIOS_IP[counter];
             }
 
             try
             {
-                CODE(buffer133, buffer133.Length - 2); // Obfuskace celého paketu
+                CODE(TX_buff, TX_buff.Length - 2); // Obfuskace celého paketu
                 sock.SendTimeout = 300; 
-                sock.Send(buffer133);
+                sock.Send(TX_buff);
 
                 sock.ReceiveTimeout = 300; 
                 RX_buff = new byte[20];
