@@ -17,7 +17,7 @@ namespace LARA_Configurator
 
             Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sock.BeginConnect(System.Net.IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
-            bool success = result.AsyncWaitHandle.WaitOne((int)300, true) && sock.Connected;
+            bool success = result.AsyncWaitHandle.WaitOne(300, true) && sock.Connected;
 
             Status.Text = "Provádím připojení";
 
@@ -160,7 +160,7 @@ namespace LARA_Configurator
 
             Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sock.BeginConnect(System.Net.IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
-            bool success = result.AsyncWaitHandle.WaitOne((int)100, true);
+            bool success = result.AsyncWaitHandle.WaitOne(100, true);
 
             Status.Text = FillText(69);
 
@@ -215,7 +215,7 @@ namespace LARA_Configurator
                 if (RX_buff[0] == 0xff && RX_buff[1] == 0xfa && RX_buff[2] == 0xfa && RX_buff[3] == 0xff)
                 {//Odpověď - všechny preambule sedí
 
-                    if (RX_buff[7] == 0 && RX_buff[8] == 0xC1 && RX_buff[9] == (byte)1 && RX_buff[10] == 0)
+                    if (RX_buff[7] == 0 && RX_buff[8] == 0xC1 && RX_buff[9] == 1 && RX_buff[10] == 0)
                     {
                         Status.Text = FillText(82);// OK!
                         Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
@@ -226,7 +226,7 @@ namespace LARA_Configurator
                         Prihlaseni_label.ForeColor = System.Drawing.Color.Green;
 
                     }
-                    else if (RX_buff[7] == 0 && RX_buff[8] == 0xC1 && RX_buff[9] == (byte)0 && RX_buff[10] == (byte)1)
+                    else if (RX_buff[7] == 0 && RX_buff[8] == 0xC1 && RX_buff[9] == 0 && RX_buff[10] == 1)
                     {
                         login_box.BackColor = System.Drawing.Color.LightCoral;
                         password_box.BackColor = System.Drawing.Color.LightCoral;
@@ -649,7 +649,7 @@ namespace LARA_Configurator
 
             Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sock.BeginConnect(System.Net.IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
-            bool success = result.AsyncWaitHandle.WaitOne((int)300, true);
+            bool success = result.AsyncWaitHandle.WaitOne(300, true);
 
             Status.Text = FillText(69);
 
@@ -756,7 +756,7 @@ namespace LARA_Configurator
                 DECODE(RX_buff, RX_count);
                 if (RX_buff[0] == 0xff && RX_buff[1] == 0xfa && RX_buff[2] == 0xfa && RX_buff[3] == 0xff)
                 {//Odpověď - všechny preambule sedí
-                    if (RX_buff[7] == 0 && RX_buff[8] == 0xC1 && RX_buff[9] == (byte)5 && RX_buff[10] == 0)
+                    if (RX_buff[7] == 0 && RX_buff[8] == 0xC1 && RX_buff[9] == 5 && RX_buff[10] == 0)
                     {
                         Status.Text = FillText(82);// OK!
                         Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
@@ -766,7 +766,7 @@ namespace LARA_Configurator
                         Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
                         Prihlaseni_label.ForeColor = System.Drawing.Color.Green;
                     }
-                    else if (RX_buff[7] == 0 && RX_buff[8] == 0xC1 && RX_buff[9] == (byte)5 && RX_buff[10] == 1)
+                    else if (RX_buff[7] == 0 && RX_buff[8] == 0xC1 && RX_buff[9] == 5 && RX_buff[10] == 1)
                     {
                         login_box.BackColor = System.Drawing.Color.LightCoral;
                         password_box.BackColor = System.Drawing.Color.LightCoral;

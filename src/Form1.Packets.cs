@@ -63,17 +63,17 @@ namespace LARA_Configurator
                                                  (FWver % 1000).ToString("D3");
             if(HWver == 0x01) 
             {
-                HW_label.Text = FillText(14) + ": " + jazyky.VERSION_A[(int)jazyky.ActualLanguage];
+                HW_label.Text = FillText(14) + ": " + jazyky.VERSION_A[jazyky.ActualLanguage];
                 groupBox8.Visible = false;
             }
             else if(HWver == 0x02) 
             {
-                HW_label.Text = FillText(14) + ": " + jazyky.VERSION_B[(int)jazyky.ActualLanguage];
+                HW_label.Text = FillText(14) + ": " + jazyky.VERSION_B[jazyky.ActualLanguage];
                 groupBox8.Visible = true;
             }
             else 
             {
-                HW_label.Text = FillText(14) + ": " + jazyky.UNKNOWN[(int)jazyky.ActualLanguage];
+                HW_label.Text = FillText(14) + ": " + jazyky.UNKNOWN[jazyky.ActualLanguage];
                 groupBox8.Visible = false;
             }
             Ulozit_button.Enabled = true;
@@ -354,17 +354,17 @@ namespace LARA_Configurator
                 byte[] sData = new byte[1002];
                 Random ran = new Random();
 
-                sData[0] = (byte)0xFF;              // hdr <0xFF,0xFA,0xFA,0xFF>
-                sData[1] = (byte)0xFA;
-                sData[2] = (byte)0xFA;
-                sData[3] = (byte)0xFF;
+                sData[0] = 0xFF;                    // hdr <0xFF,0xFA,0xFA,0xFF>
+                sData[1] = 0xFA;
+                sData[2] = 0xFA;
+                sData[3] = 0xFF;
                 sData[4] = (byte)(ran.Next(255));   // random ID
-                sData[5] = (byte)(MyID1++);         // unikatni ID
-                sData[6] = (byte)0x82;              // len
-                sData[7] = (byte)(Convert.ToByte("10000001", 2));
-                sData[8] = (byte)0xC0;
-                sData[9] = (byte)0x08;
-                sData[10] = (byte)TL;
+                sData[5] = MyID1++;                 // unikatni ID
+                sData[6] = 0x82;                    // len
+                sData[7] = Convert.ToByte("10000001", 2);
+                sData[8] = 0xC0;
+                sData[9] = 0x08;
+                sData[10] = TL;
 
 					// login
 					for(i = 0; i < login_box.Text.ToCharArray().Length; i++)
@@ -378,7 +378,7 @@ namespace LARA_Configurator
 					sData[45] = (byte)(page);
 
 					// number of buttons
-					sData[46] = (byte)(STATIONS.Count);
+					sData[46] = STATIONS.Count;
 
 					if(page == 0)
 					{
@@ -541,20 +541,20 @@ namespace LARA_Configurator
 
             if (success) // if connected succesfuly
             {
-                sData[0] = (byte)0xFF;              // hdr <0xFF,0xFA,0xFA,0xFF>
-                sData[1] = (byte)0xFA;
-                sData[2] = (byte)0xFA;
-                sData[3] = (byte)0xFF;
+                sData[0] = 0xFF;                    // hdr <0xFF,0xFA,0xFA,0xFF>
+                sData[1] = 0xFA;
+                sData[2] = 0xFA;
+                sData[3] = 0xFF;
                 sData[4] = (byte)(ran.Next(255));   // random ID
-                sData[5] = (byte)(MyID1++);         // unikatni ID
-                sData[6] = (byte)0x2D;              // len
-                sData[7] = (byte)(Convert.ToByte("10000001", 2));
-                sData[8] = (byte)0xC0;
+                sData[5] = MyID1++;                 // unikatni ID
+                sData[6] = 0x2D;                    // len
+                sData[7] = Convert.ToByte("10000001", 2);
+                sData[8] = 0xC0;
                 if (page == 0)
-                    sData[9] = (byte)0x06;
+                    sData[9] = 0x06;
                 if (page == 1)
-                    sData[9] = (byte)0x0C;
-                sData[10] = (byte)TL;
+                    sData[9] = 0x0C;
+                sData[10] = TL;
 
                 // login
                 for (i = 0; i < login_box.Text.ToCharArray().Length; i++)
@@ -580,7 +580,7 @@ namespace LARA_Configurator
                     {
                         if (ProcessACK_LOAD2(_ACK, STATIONS) == 0)
                         {
-                            Status.Text = jazyky.SUCCESFULLY_LOADED[(int)jazyky.ActualLanguage];
+                            Status.Text = jazyky.SUCCESFULLY_LOADED[jazyky.ActualLanguage];
                             Nastaveni_tab.Enabled = true;
                             Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
                             HelpLogin = 1;
@@ -674,17 +674,17 @@ namespace LARA_Configurator
 
 			if(success) // if connected succesfuly
 			{
-				sData[0] = (byte)0xFF;                      // hdr <0xFF,0xFA,0xFA,0xFF>
-				sData[1] = (byte)0xFA;
-				sData[2] = (byte)0xFA;
-				sData[3] = (byte)0xFF;
+				sData[0] = 0xFF;                            // hdr <0xFF,0xFA,0xFA,0xFF>
+				sData[1] = 0xFA;
+				sData[2] = 0xFA;
+				sData[3] = 0xFF;
 				sData[4] = (byte)(ran.Next(255));			// random ID
-				sData[5] = (byte)(MyID1++);			// unikatni ID
-				sData[6] = (byte)0x2D;						// len
-				sData[7] = (byte)(Convert.ToByte("10000001",2));
-				sData[8] = (byte)0xC0;
-				sData[9] = (byte)0x02;
-				sData[10] = (byte)(TL);
+				sData[5] = MyID1++;			// unikatni ID
+				sData[6] = 0x2D;						// len
+				sData[7] = Convert.ToByte("10000001",2);
+				sData[8] = 0xC0;
+				sData[9] = 0x02;
+				sData[10] = TL;
 
 					// login
 					for(i = 0; i < login_box.Text.ToCharArray().Length; i++)
