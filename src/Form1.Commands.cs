@@ -553,8 +553,7 @@ namespace LARA_Configurator
                 Nastaveni.HELIOS_IP[helpstCounter] = System.Convert.ToByte(helpHELIOS[helpstCounter]);
             }
 
-            var encoding8 = Encoding.GetEncoding(1250);
-            var textEn = encoding8.GetBytes(zone_name_box.Text);
+            var textEn = Encoding.GetEncoding(1250).GetBytes(zone_name_box.Text);
             for (helpstCounter = 0; helpstCounter < textEn.Length; helpstCounter++)
             {
                 Nastaveni.audio_zone_name[helpstCounter] = (char)textEn[helpstCounter];

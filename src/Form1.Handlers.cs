@@ -322,7 +322,6 @@ namespace LARA_Configurator
                     // The edited slot is the selected index, which stays fixed because the list is
                     // disabled during editing.
                     int chosen = StationList.SelectedIndex;
-                    char[] file = new char[13];
 
                     for (ushort i = 0; i < 13; i++)
                     {
@@ -334,21 +333,16 @@ namespace LARA_Configurator
                     // The name is stored as code page 1250 bytes, one byte per char slot. If the
                     // encoded name is longer than 13 bytes, the copy below goes past the field
                     // width.
-                    Encoding krem = Encoding.GetEncoding(1250); ;
-                    byte[] kremb = krem.GetBytes(StationNameBox.Text);
+                    byte[] nameBytes = Encoding.GetEncoding(1250).GetBytes(StationNameBox.Text);
 
-                    for (ushort i = 0; i < kremb.Length; i++)
+                    for (ushort i = 0; i < nameBytes.Length; i++)
                     {
-                        STATIONS.StatName[chosen, i] = (char)kremb[i];
+                        STATIONS.StatName[chosen, i] = (char)nameBytes[i];
                     }
-
-                    char[] delitel = new char[1];
-
-                    delitel[0] = '.';
 
                     // The address box is split on dots. At least four numeric parts, each 0 to
                     // 255, are needed, or Convert throws.
-                    string[] pole = StationUrlBox.Text.Split(delitel);
+                    string[] pole = StationUrlBox.Text.Split('.');
 
                     for (ushort i = 0; i < 4; i++)
                     {
@@ -357,7 +351,7 @@ namespace LARA_Configurator
 
                     STATIONS.Port[chosen] = Convert.ToUInt16(StationPortBox.Text);
 
-                    file = StationFileBox.Text.ToCharArray();
+                    char[] file = StationFileBox.Text.ToCharArray();
 
                     // The file name field is 21 characters and is cleared before the copy.
                     for (ushort i = 0; i < 21; i++)
@@ -449,9 +443,7 @@ namespace LARA_Configurator
 
                 // The name is always built from all 13 slots, so any trailing '\0' characters
                 // remain in the text box.
-                string strStatName = new string(name);
-
-                StationNameBox.Text = (strStatName);
+                StationNameBox.Text = new string(name);
 
                 StationUrlBox.Text = (STATIONS.IP[StationList.SelectedIndex, 0].ToString() + "." +
                                     STATIONS.IP[StationList.SelectedIndex, 1].ToString() + "." +
@@ -464,9 +456,7 @@ namespace LARA_Configurator
                     file[j] = STATIONS.FileName[StationList.SelectedIndex, j];
                 }
 
-                string strFileName = new string(file);
-
-                StationFileBox.Text = (strFileName);
+                StationFileBox.Text = new string(file);
             }
         }
 
@@ -1004,10 +994,10 @@ namespace LARA_Configurator
         /// </summary>
         private void StoreStation(Stations_Str stations, int slot, string name, string ip, string port, string file)
         {
-            byte[] kremb = Encoding.GetEncoding(1250).GetBytes(name);
+            byte[] nameBytes = Encoding.GetEncoding(1250).GetBytes(name);
             string[] pole = ip.Split('.');
 
-            for (int i = 0; i < 13; i++) stations.StatName[slot, i] = (i < kremb.Length) ? (char)kremb[i] : '\0';
+            for (int i = 0; i < 13; i++) stations.StatName[slot, i] = (i < nameBytes.Length) ? (char)nameBytes[i] : '\0';
             for (int i = 0; i < 4; i++) stations.IP[slot, i] = Convert.ToByte(pole[i]);
             stations.Port[slot] = Convert.ToUInt16(port);
             for (int i = 0; i < 21; i++) stations.FileName[slot, i] = (i < file.Length) ? file[i] : '\0';

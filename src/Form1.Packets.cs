@@ -26,12 +26,10 @@ namespace LARA_Configurator
                 UInt16 i;
                 char[] str_data = new char[21];
                 byte[] dData = new byte[21];
-                string txt;
 
                 // jmeno stanice
                 for (i = 0; i < 13; i++) dData[i] = (byte)STATIONS.StatName[StationList.SelectedIndex, i];
-                txt = System.Text.Encoding.GetEncoding("windows-1250").GetString(dData);
-                StationNameBox.Text = txt;
+                StationNameBox.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(dData);
 
                 // IP adresa
                 StationUrlBox.Text = STATIONS.IP[StationList.SelectedIndex, 0].ToString() + "." +
@@ -43,8 +41,7 @@ namespace LARA_Configurator
 
                 // jmeno souboru
                 for (i = 0; i < 21; i++) str_data[i] = STATIONS.FileName[StationList.SelectedIndex, i];
-                txt = new string(str_data);
-                StationFileBox.Text = txt;
+                StationFileBox.Text = new string(str_data);
 
             }
         }
@@ -241,7 +238,6 @@ namespace LARA_Configurator
 
         public void FillSettings(Nastaveni_Str Nastaveni)
         {
-            StringBuilder iStrBld = new StringBuilder(6);
             byte[] iBytes = new byte[17];
             string iStr;
 
