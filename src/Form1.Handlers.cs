@@ -74,7 +74,7 @@ namespace LARA_Configurator
         private void Form1_Load(object sender, EventArgs e)
         {
             SetLanguage();
-            this.Text = ("LARA Configurator v" + verzeA.ToString("D1") + "." + verzeB.ToString("D1") + "." + verzeC.ToString("D3"));
+            this.Text = "LARA Configurator v" + verzeA.ToString("D1") + "." + verzeB.ToString("D1") + "." + verzeC.ToString("D3");
             groupBox8.Visible = false;
             Nastaveni_tab.Enabled = false;
             LanguageBox.SelectedIndex = 0;
@@ -134,7 +134,7 @@ namespace LARA_Configurator
             export.Text = jazyky.EXPORT_LIST[jazyky.ActualLanguage];
 
             // The separator " z " is fixed text and is not translated.
-            StationsCountLabel.Text = (jazyky.NUMBER_OF_STATIONS[jazyky.ActualLanguage] + STATIONS.Count.ToString() + " z " + MAX_STATIONS.ToString());
+            StationsCountLabel.Text = jazyky.NUMBER_OF_STATIONS[jazyky.ActualLanguage] + STATIONS.Count.ToString() + " z " + MAX_STATIONS.ToString();
 
             if (StationEditMode == 0)
             {
@@ -174,32 +174,32 @@ namespace LARA_Configurator
 
             if (LARA_ONLINE == 0)
             {
-                FW_label.Text = (jazyky.FW_VERSION[jazyky.ActualLanguage] + ": ---------");
+                FW_label.Text = jazyky.FW_VERSION[jazyky.ActualLanguage] + ": ---------";
             }
             else
             {
                 // FWver is packed as a*10000 + b*1000 + c, with c below 1000. For example, 12345
                 // shows as 1.2.345.
-                FW_label.Text = (FillText(13) + ": " + (FWver / 10000).ToString() + "." + ((FWver - ((FWver / 10000) * 10000)) / 1000).ToString() + "." + (FWver % 1000).ToString("D3"));
+                FW_label.Text = FillText(13) + ": " + (FWver / 10000).ToString() + "." + ((FWver - ((FWver / 10000) * 10000)) / 1000).ToString() + "." + (FWver % 1000).ToString("D3");
             }
             if (LARA_ONLINE == 0)
             {
-                HW_label.Text = (jazyky.HW_VERSION[jazyky.ActualLanguage] + ": ---------");
+                HW_label.Text = jazyky.HW_VERSION[jazyky.ActualLanguage] + ": ---------";
             }
             else
             {
-                if (HWver == 1) { HW_label.Text = (FillText(14) + ": " + jazyky.VERSION_A[jazyky.ActualLanguage]); }
-                else if (HWver == 2) { HW_label.Text = (FillText(14) + ": " + jazyky.VERSION_B[jazyky.ActualLanguage]); }
+                if (HWver == 1) { HW_label.Text = FillText(14) + ": " + jazyky.VERSION_A[jazyky.ActualLanguage]; }
+                else if (HWver == 2) { HW_label.Text = FillText(14) + ": " + jazyky.VERSION_B[jazyky.ActualLanguage]; }
             }
 
             if (LARA_ONLINE == 0)
             {
-                Prihlaseni_label.Text = (jazyky.LOGIN[jazyky.ActualLanguage] + ": ---------");
+                Prihlaseni_label.Text = jazyky.LOGIN[jazyky.ActualLanguage] + ": ---------";
             }
             else
             {
-                if (HelpLogin == 1) { Prihlaseni_label.Text = (jazyky.LOGIN_SUCC[jazyky.ActualLanguage]); }
-                else if (HelpLogin == 2) { Prihlaseni_label.Text = (jazyky.LOGIN_UNSUCC[jazyky.ActualLanguage]); }
+                if (HelpLogin == 1) { Prihlaseni_label.Text = jazyky.LOGIN_SUCC[jazyky.ActualLanguage]; }
+                else if (HelpLogin == 2) { Prihlaseni_label.Text = jazyky.LOGIN_UNSUCC[jazyky.ActualLanguage]; }
             }
         }
 
@@ -225,7 +225,7 @@ namespace LARA_Configurator
                 // Edit is offered only while a station is selected.
                 if (StationList.SelectedIndex >= 0) { TL2.Enabled = true; } else { TL2.Enabled = false; }
 
-                TL3.Text = ("Smazat");
+                TL3.Text = "Smazat";
                 TL3.Enabled = false;
             }
             else if (StationEditMode == 1 || StationEditMode == 2)
@@ -250,10 +250,10 @@ namespace LARA_Configurator
             {
                 if (STATIONS.Count < MAX_STATIONS)
                 {
-                    StationNameBox.Text = ("");
-                    StationFileBox.Text = ("");
-                    StationPortBox.Text = ("");
-                    StationUrlBox.Text = ("");
+                    StationNameBox.Text = "";
+                    StationFileBox.Text = "";
+                    StationPortBox.Text = "";
+                    StationUrlBox.Text = "";
                     autocheck.Enabled = true;
 
                     StationEditMode = 1;
@@ -288,14 +288,14 @@ namespace LARA_Configurator
 
                     StationList.Enabled = true;
                     StationNameBox.ReadOnly = true;
-                    StationNameBox.Text = ("");
+                    StationNameBox.Text = "";
                     StationFileBox.ReadOnly = true;
-                    StationFileBox.Text = ("");
+                    StationFileBox.Text = "";
                     StationPortBox.ReadOnly = true;
-                    StationPortBox.Text = ("");
+                    StationPortBox.Text = "";
                     StationUrlBox.ReadOnly = true;
-                    StationUrlBox.Text = ("");
-                    autoURLbox.Text = ("");
+                    StationUrlBox.Text = "";
+                    autoURLbox.Text = "";
                     autoURLbox.ReadOnly = false;
                     autocheck.CheckState = CheckState.Unchecked;
                     autocheck.Enabled = false;
@@ -396,20 +396,20 @@ namespace LARA_Configurator
             else if (StationEditMode == 1)
             {
                 StationEditMode = 0;
-                autoURLbox.Text = ("");
+                autoURLbox.Text = "";
                 autoURLbox.ReadOnly = false;
                 autocheck.CheckState = CheckState.Unchecked;
                 autocheck.Enabled = false;
                 ButtonsRename();
                 StationList.Enabled = true;
                 StationNameBox.ReadOnly = true;
-                StationNameBox.Text = ("");
+                StationNameBox.Text = "";
                 StationFileBox.ReadOnly = true;
-                StationFileBox.Text = ("");
+                StationFileBox.Text = "";
                 StationPortBox.ReadOnly = true;
-                StationPortBox.Text = ("");
+                StationPortBox.Text = "";
                 StationUrlBox.ReadOnly = true;
-                StationUrlBox.Text = ("");
+                StationUrlBox.Text = "";
 
                 StationNameBox.BackColor = System.Drawing.SystemColors.Control;
                 StationFileBox.BackColor = System.Drawing.SystemColors.Control;
@@ -445,11 +445,11 @@ namespace LARA_Configurator
                 // remain in the text box.
                 StationNameBox.Text = new string(name);
 
-                StationUrlBox.Text = (STATIONS.IP[StationList.SelectedIndex, 0].ToString() + "." +
+                StationUrlBox.Text = STATIONS.IP[StationList.SelectedIndex, 0].ToString() + "." +
                                     STATIONS.IP[StationList.SelectedIndex, 1].ToString() + "." +
                                     STATIONS.IP[StationList.SelectedIndex, 2].ToString() + "." +
-                                    STATIONS.IP[StationList.SelectedIndex, 3].ToString());
-                StationPortBox.Text = (STATIONS.Port[StationList.SelectedIndex].ToString());
+                                    STATIONS.IP[StationList.SelectedIndex, 3].ToString();
+                StationPortBox.Text = STATIONS.Port[StationList.SelectedIndex].ToString();
 
                 for (ushort j = 0; j < 21; j++)
                 {
@@ -510,13 +510,13 @@ namespace LARA_Configurator
             {
                 StationList.Enabled = true;
                 StationNameBox.ReadOnly = true;
-                StationNameBox.Text = ("");
+                StationNameBox.Text = "";
                 StationFileBox.ReadOnly = true;
-                StationFileBox.Text = ("");
+                StationFileBox.Text = "";
                 StationPortBox.ReadOnly = true;
-                StationPortBox.Text = ("");
+                StationPortBox.Text = "";
                 StationUrlBox.ReadOnly = true;
-                StationUrlBox.Text = ("");
+                StationUrlBox.Text = "";
                 TL3.Enabled = false;
             }
         }
@@ -979,7 +979,7 @@ namespace LARA_Configurator
             {
                 StationList.Items.Add(StationName(a));
             }
-            StationsCountLabel.Text = (jazyky.NUMBER_OF_STATIONS[jazyky.ActualLanguage] + STATIONS.Count.ToString() + " z " + MAX_STATIONS.ToString());
+            StationsCountLabel.Text = jazyky.NUMBER_OF_STATIONS[jazyky.ActualLanguage] + STATIONS.Count.ToString() + " z " + MAX_STATIONS.ToString();
 
             if (select >= 0)
             {
